@@ -61,11 +61,11 @@ public class JobTests {
 	[Fact]
 	public void Sound_ButtonNamesTheActionAndIsStored() {
 		Host host = FreshInstall();
-		host.Run("click SETTINGS");
-		host.Run("click " + Global.dictionary[4]);
+		Assert.Contains("[TURN OFF SOUND]", host.Run("click SETTINGS"));
+		Assert.Contains("[ENABLE SOUND]", host.Run("click TURN OFF SOUND"));
 		Assert.False(Global.sound);
 		Assert.Equal(0, PlayerPrefs.GetInt("sound", 1));
-		Assert.Contains("[" + Global.dictionary[4] + "]", host.Run("click " + Global.dictionary[5]));
+		Assert.Contains("[TURN OFF SOUND]", host.Run("click ENABLE SOUND"));
 		Assert.True(Global.sound);
 		Assert.Equal(1, PlayerPrefs.GetInt("sound", 0));
 		Assert.Equal(menu, host.Run("click BACK").Skip(1));
@@ -102,7 +102,7 @@ public class JobTests {
 	public void ClickSound_PlaysOnlyWhileSoundIsOn() {
 		Host host = FreshInstall();
 		Assert.Equal("played click", host.Run("click SETTINGS")[0]);
-		Assert.DoesNotContain("played click", host.Run("click " + Global.dictionary[4]));
+		Assert.DoesNotContain("played click", host.Run("click TURN OFF SOUND"));
 		Assert.DoesNotContain("played click", host.Run("click BACK"));
 	}
 
