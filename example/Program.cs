@@ -41,6 +41,12 @@ public class Host {
 				records.Add("played " + clip);
 			source.played.Clear();
 		}
+		if (Application.openedURL != null)
+			records.Add("opened " + Application.openedURL);
+		if (Social.leaderboardShown)
+			records.Add("leaderboard shown");
+		Application.openedURL = null;
+		Social.leaderboardShown = false;
 		if (Application.requestedLevel >= 0) {
 			records.Add("loaded level " + Application.requestedLevel);
 			Load(Application.requestedLevel);
@@ -68,12 +74,6 @@ public class Host {
 			return new List<string> { "unknown command: " + command };
 		for (int i = 0; i < frames && !Application.quitRequested; i++)
 			Frame(records);
-		if (Application.openedURL != null)
-			records.Add("opened " + Application.openedURL);
-		if (Social.leaderboardShown)
-			records.Add("leaderboard shown");
-		Application.openedURL = null;
-		Social.leaderboardShown = false;
 		if (Application.quitRequested) {
 			records.Add("quit");
 			return records;
