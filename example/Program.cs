@@ -1,4 +1,4 @@
-// Does the engine's part: builds the scenes, calls Start, FixedUpdate and OnGUI, feeds the input typed on standard input.
+// Does the engine's part: builds the scenes, calls Start, then each frame FixedUpdate on its fixed steps, Update and OnGUI, feeds the input typed on standard input.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -6,6 +6,9 @@ using UnityEngine;
 
 public class Host {
 	private GameObject scene;
+	// 100 frames a second and a fixed step every other frame, as on a device whose frame rate passes the physics rate.
+	private const float frameTime = 0.01f, fixedStep = 0.02f;
+	private int frame;
 
 	public Host() {
 		Application.quitRequested = false;
@@ -30,7 +33,11 @@ public class Host {
 
 	private void Frame(List<string> records) {
 		GUI.drawn.Clear();
-		scene.SendMessage("FixedUpdate");
+		Time.deltaTime = fixedStep;
+		if (++frame % 2 == 0)
+			scene.SendMessage("FixedUpdate");
+		Time.deltaTime = frameTime;
+		scene.SendMessage("Update");
 		scene.SendMessage("OnGUI");
 		GUI.click = null;
 		Input.keyDown = KeyCode.None;
@@ -69,7 +76,7 @@ public class Host {
 			Input.touches = new[] { new Touch { position = new Vector2(n[0], n[1]), deltaPosition = new Vector2(n[2], n[3]) } };
 		}
 		else if (w[0] == "wait")
-			frames = (int)Math.Round(double.Parse(arg, CultureInfo.InvariantCulture) / Time.deltaTime) - 1;
+			frames = (int)Math.Round(double.Parse(arg, CultureInfo.InvariantCulture) / frameTime) - 1;
 		else
 			return new List<string> { "unknown command: " + command };
 		for (int i = 0; i < frames && !Application.quitRequested; i++)

@@ -10,7 +10,7 @@ using UnityEngine;
 		public float minMovement = 50f;					// Минимальное значение для отслеживания свайпа (чтобы небыло реагирования при прокручивании экрана на параметры и т.д.)
         public Rect rectSeletSide = new Rect(0, 0, 100, 600);                       // Панель для управления
 
-        private void FixedUpdate() {
+        private void Update() {
                     
 			// The countdown runs both here and in SideUpdate, so a frame that reaches SideUpdate
 			// loses twice the tick.

@@ -29,7 +29,7 @@ namespace UnityEngine {
 			return c;
 		}
 
-		// Calls the method of that name on each component, private ones too, as the engine calls Start, FixedUpdate and OnGUI.
+		// Calls the method of that name on each component, private ones too, as the engine calls Start, FixedUpdate, Update and OnGUI.
 		public void SendMessage(string methodName) {
 			foreach (Component c in components.ToList()) {
 				MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new System.Type[0], null);

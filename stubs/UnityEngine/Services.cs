@@ -114,7 +114,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float deltaTime = 0.02f;	// the fixed step
+		public static float deltaTime;	// set by the host: the fixed step in FixedUpdate, the frame's time in Update
 	}
 
 	public static class Screen {
